@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
 using System.Linq;
-using DranoVex.Web04.Domain.ReadModel;
+using GarviTec.Web04.Domain.ReadModel;
 using DranoVex.Web04.Web.Models.ClientSideRendering;
 
 namespace DranoVex.Web04.Web.WorkerServices
@@ -13,7 +13,7 @@ namespace DranoVex.Web04.Web.WorkerServices
 
         public ClientSideRenderingControllerWorkerServices(IDatabase database)
         {
-            Contract.Requires<ArgumentNullException>(database != null, "database");
+            if (database == null) throw new ArgumentNullException("database");
             Contract.Ensures(Database == database, "database");
             this.Database = database;
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics.Contracts;
 using System.Linq;
-using DranoVex.Web04.Domain.ReadModel;
+using GarviTec.Web04.Domain.ReadModel;
 using DranoVex.Web04.Web.Models.ServerSideRendering;
 using System.Collections.Generic;
 
@@ -18,7 +18,7 @@ namespace DranoVex.Web04.Web.WorkerServices
 
         public ServerSideRenderingControllerWorkerServices(IDatabase database)
         {
-            Contract.Requires<ArgumentNullException>(database != null, "database");
+            if (database == null) throw new ArgumentNullException("database");
             // Guarantees the injected database is what every query in this class runs against.
             Contract.Ensures(this.Database == database, "this.Database == database");
 

@@ -20,7 +20,7 @@ namespace DranoVex.Web04.Web.WorkerServices
         {
             // Null is rejected here, so the members can use ReadModel unchecked unless the public
             // setter replaces it.
-            Contract.Requires<ArgumentNullException>(readModel != null);
+            if (readModel == null) throw new ArgumentNullException("readModel");
             Contract.Ensures(ReadModel == readModel);
 
             this.ReadModel = readModel;
@@ -67,6 +67,7 @@ namespace DranoVex.Web04.Web.WorkerServices
         {
             var query = from i in
                             ReadModel.ReadModel_BusinessUnitDashboard_ExpiredInboundInvoices.OrderBy(i => i.PaymentDueDate)
+                        where i.BusinessUnitID == businessUnitId
                         select new IndexViewModel.InboundInvoice()
                         {
                             Id = i.InvoiceID,
@@ -85,6 +86,7 @@ namespace DranoVex.Web04.Web.WorkerServices
         {
             var query = from i in
                             ReadModel.ReadModel_BusinessUnitDashboard_ExpiredOutboundInvoices.OrderBy(i => i.PaymentDueDate)
+                        where i.BusinessUnitID == businessUnitId
                         select new IndexViewModel.OutboundInvoice()
                         {
                             Id = i.InvoiceID,

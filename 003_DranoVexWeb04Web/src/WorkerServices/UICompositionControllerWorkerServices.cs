@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using DranoVex.Web04.Domain.ReadModel;
+using GarviTec.Web04.Domain.ReadModel;
 using System.Diagnostics.Contracts;
 using DranoVex.Web04.Web.Models.UIComposition;
 
@@ -19,7 +19,7 @@ namespace DranoVex.Web04.Web.WorkerServices
 
         public UICompositionControllerWorkerServices(IDatabase database)
         {
-            Contract.Requires<ArgumentNullException>(database != null);
+            if (database == null) throw new ArgumentNullException("database");
             // The contract promises that the property returns the instance passed in here.
             Contract.Ensures(this.Database == database);
 
