@@ -22,7 +22,10 @@ namespace BackEnd.Tests
             using (var connection = new SQLiteConnection("data source=CommunityBank.db"))
             {
                 connection.Open();
-                new SQLiteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "CommunityBank.sql")), connection).ExecuteNonQuery();
+                using (var schema = new SQLiteCommand(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "CommunityBank.sql")), connection))
+                {
+                    schema.ExecuteNonQuery();
+                }
 
                 Insert(connection, "Domain (ID, Name)", 1, "Main");
                 foreach (var party in new object[][] { new object[] { 1, "North Unit" }, new object[] { 2, "South Unit" }, new object[] { 3, "Acme Ltd" }, new object[] { 4, "Supplies Inc" }, new object[] { 5, "Jane Roe" } })
@@ -41,9 +44,9 @@ namespace BackEnd.Tests
                 Insert(connection, "CurrentAccount (ID, IBAN, PartyID)", 1, "IT60X0542811101000000123456", 3);
 
                 // 10 active and 11 ended in the north unit; 20 active in the south unit.
-                Insert(connection, "JobOrder (Id, DateOfCreation, DateOfStart, DateOfEnd, Name, IsTimeAndMaterial, AccountID, BusinessUnitID, CustomerID, ManagerID, CustomerContactID)", 10, Past, Past, null, "Website", false, 1, 1, 3, 5, 5);
-                Insert(connection, "JobOrder (Id, DateOfCreation, DateOfStart, DateOfEnd, Name, IsTimeAndMaterial, AccountID, BusinessUnitID, CustomerID, ManagerID, CustomerContactID)", 11, Past, Past, Past, "Audit", false, 1, 1, 3, null, null);
-                Insert(connection, "JobOrder (Id, DateOfCreation, DateOfStart, DateOfEnd, Name, IsTimeAndMaterial, AccountID, BusinessUnitID, CustomerID, ManagerID, CustomerContactID)", 20, Past, Past, null, "Bridge", true, 1, 2, 3, null, null);
+                InsertJobOrder(connection, 10, null, "Website", 1, 5, 5);
+                InsertJobOrder(connection, 11, Past, "Audit", 1, null, null);
+                InsertJobOrder(connection, 20, null, "Bridge", 2, null, null);
                 Insert(connection, "JobOrderWorkItem (Id, Name, IsClosed, JobOrderID)", 1, "Design", false, 10);
 
                 // North unit: 100 expired; 101 due ahead, 102 with no due date, 103 paid; 104 south; 105 no job order.
@@ -61,6 +64,12 @@ namespace BackEnd.Tests
                 InsertInbound(connection, 202, "P", Past, 2000m, 10);
                 InsertInbound(connection, 203, "E", Past, 600m, 20);
             }
+        }
+
+        private static void InsertJobOrder(SQLiteConnection connection, int id, DateTime? dateOfEnd, string name, int businessUnitId, int? managerId, int? customerContactId)
+        {
+            Insert(connection, "JobOrder (Id, DateOfCreation, DateOfStart, DateOfEnd, Name, IsTimeAndMaterial, AccountID, BusinessUnitID, CustomerID, ManagerID, CustomerContactID)",
+                id, Past, Past, dateOfEnd, name, false, 1, businessUnitId, 3, managerId, customerContactId);
         }
 
         private static void InsertOutbound(SQLiteConnection connection, int id, string status, DateTime? paymentDueDate, decimal basePrice, int? jobOrderId)
