@@ -9,15 +9,13 @@ namespace GarviTec.Web04.Domain.ReadModel
         {
             // DateTime.Now is read when the query is built, on the local clock. A due date equal
             // to that instant is not overdue.
-            var expiredUnpaid = query.RetrieveOnlyUnpaidOnes().Where(i => i.PaymentDueDate < DateTime.Now);
-            return expiredUnpaid;
+            return query.RetrieveOnlyUnpaidOnes().Where(i => i.PaymentDueDate < DateTime.Now);
         }
 
         public static IQueryable<OutboundInvoice> RetrieveOnlyUnpaidOnes(this IQueryable<OutboundInvoice> query)
         {
             // Any other status, including null, is left out.
-            var unpaid = query.Where(i => i.Status == "E");
-            return unpaid;
+            return query.Where(i => i.Status == "E");
         }
 
         public static IQueryable<OutboundInvoice> FilterByBusinessUnit(this IQueryable<OutboundInvoice> query, int businessUnitId)
