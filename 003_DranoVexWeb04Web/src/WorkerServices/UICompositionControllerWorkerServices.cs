@@ -85,7 +85,7 @@ namespace DranoVex.Web04.Web.WorkerServices
 
                 // Each row dereferences Party and JobOrder, so an invoice without either would
                 // fail when enumerated.
-                var outboundInvoices = invoices.Select(i => new IndexViewModel.InboundInvoice()
+                var inboundInvoices = invoices.Select(i => new IndexViewModel.InboundInvoice()
                 {
                     Id = i.ID,
                     SupplierName = i.Party.Name,
@@ -95,7 +95,7 @@ namespace DranoVex.Web04.Web.WorkerServices
                     Code = i.Code,
                     Notes = i.Notes,
                 });
-                return outboundInvoices;
+                return inboundInvoices;
         }
 
         public IEnumerable<IndexViewModel.OutboundInvoice> GetExpiredOutboundInvoices(int businessUnitId)
